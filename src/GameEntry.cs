@@ -1,0 +1,9 @@
+/// <summary>
+/// Empty type with no members.
+/// </summary>
+class GameEntry
+{
+    public GameEntry()
+    {
+    }
+}

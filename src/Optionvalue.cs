@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// This type has no behaviour of its own.
+/// </summary>
+public class Optionvalue : MonoBehaviour 
+{
+
+	public Optionvalue ()
+	{
+		
+	}
+	void Start () 
+	{
+
+	}
+
+	void Update () 
+	{
+	
+	}
+}

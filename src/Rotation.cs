@@ -1,0 +1,30 @@
+using UnityEngine;
+
+/// <summary>
+/// Rotates by _speed degrees per second on each axis.
+/// </summary>
+public class Rotation : MonoBehaviour 
+{
+
+	public Vector3 _speed = new Vector3(0,0,0);
+
+	public Rotation ()
+	{
+
+	}
+	void Start () 
+	{
+
+	}
+
+	void FixedUpdate () 
+	{
+		// Inside FixedUpdate, Time.deltaTime returns the fixed step.
+		transform.Rotate (_speed*Time.deltaTime);
+	}
+
+	void Update () 
+	{
+
+	}
+}

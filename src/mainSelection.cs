@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class mainSelection : MonoBehaviour {
+
+	public mainSelection ()
+	{
+		
+	}
+	/// <summary>
+	/// Closes the return-to-intro confirmation.
+	/// </summary>
+	void noButton ()
+	{
+		gameObject.SetActive (false);
+	}
+	void yesButton ()
+	{
+		gameObject.SetActive (false);
+		// Time is unfrozen before the load, because timeScale persists across scenes.
+		Time.timeScale = 1;
+		Application.LoadLevel("Intro");
+		Variables.Selectmenu = false;
+	}
+	
+	void Start () 
+	{
+
+	}
+	
+	void Update () 
+	{
+
+	}
+}

@@ -1,0 +1,37 @@
+using UnityEngine;
+
+
+
+/// <summary>
+/// Scrolls the ground texture horizontally while alive and started.
+/// </summary>
+public class movegraun : MonoBehaviour 
+{
+	
+
+
+	public movegraun ()
+	{
+
+	}
+
+	void Start () 
+	{
+
+	}
+
+	void Update ()
+	{
+		if(GM.INSTENS().CheckDie == false && Variables._gamestart == 1)
+		{
+			// Offset grows with total time, so the position depends on elapsed time since launch.
+			renderer.material.mainTextureOffset = new Vector2(Time.time*GM.INSTENS()._BGgraundspeed, 0.0f);
+		}
+		else
+		{
+			// Resets to the origin after death or before the stage is spawned.
+			renderer.material.mainTextureOffset = new Vector2(0.0f, 0.0f);
+		}
+	
+	}
+}
