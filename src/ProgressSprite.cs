@@ -38,7 +38,7 @@ public class ProgressSprite : MonoBehaviour {
 		// visit shows progress again.
 		if(!GM.INSTENS()._end)
 		{
-			if(Variables.Difficultybump == Difficulty.normal)
+			if(Variables.Difficultybump == Difficulty.normalset)
 			{
 				_time = Variables.nofruition;
 				_sprite = gameObject.GetComponent<UISprite>();

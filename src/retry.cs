@@ -31,7 +31,7 @@ public class retry : MonoBehaviour {
 		
 		Variables.Selectmenu= true;
 		
-		if(Selectionstage.INSTENS()._Difficulty == Difficulty.normal)
+		if(Selectionstage.INSTENS()._Difficulty == Difficulty.normalset)
 		{
 			// Starts from the saved count, not the in-memory one, before adding one.
 			Variables.retystartNo = PlayerPrefs.GetInt("retystartNo");
