@@ -34,7 +34,7 @@ public abstract class GameTest
 			}
 		}
 		Host.Load(new[] { "Logo", "Intro", "play" }.ToList().IndexOf(level));
-		Host.Frame();
+		Host.Run(0.1f);
 	}
 
 	protected static string Play(params string[] commands)
