@@ -34,6 +34,13 @@ public abstract class GameTest
 			}
 		}
 		Host.Load(new[] { "Logo", "Intro", "play" }.ToList().IndexOf(level));
+		if (level == "play")
+		{
+			// Static state lives through level loads, as in Unity: what an earlier test left is put back.
+			Variables.Selectmenu = false;
+			JumpButton._OnPress = false;
+			JumpButton._Action = false;
+		}
 		Host.Run(0.1f);
 	}
 

@@ -136,14 +136,7 @@ namespace UnityEngine
 			Time.time += delta;
 			down = pressed;
 			pressed = new HashSet<KeyCode>();
-			foreach (MonoBehaviour s in scripts.ToArray())
-			{
-				if (Alive(s) && !s.started)
-				{
-					s.started = true;
-					Call(s, "Start");
-				}
-			}
+			StartAll();
 			if (input != null)
 			{
 				input();
@@ -165,6 +158,7 @@ namespace UnityEngine
 					Step(t);
 				}
 			}
+			StartAll();
 			Gui.Clear();
 			Each("OnGUI");
 			foreach (KeyValuePair<Object, float> d in doomed.ToArray())
@@ -189,6 +183,20 @@ namespace UnityEngine
 			for (float t = 0f; t < seconds - 0.0001f && !Quit; t += FrameLength)
 			{
 				Frame();
+			}
+		}
+
+		// Start for every script not started yet; scripts that came during Update start before the frame
+		// is drawn, as they would before LateUpdate.
+		static void StartAll()
+		{
+			foreach (MonoBehaviour s in scripts.ToArray())
+			{
+				if (Alive(s) && !s.started)
+				{
+					s.started = true;
+					Call(s, "Start");
+				}
 			}
 		}
 
