@@ -57,7 +57,7 @@ public class CharacterMove : MonoBehaviour
 	void Update () //지속 적으로 변하는 함수
 	{
 
-			// Reads "gameBGM", a different key from the "BGM" that GM uses for its own audio
+			// Reads "gameBGM", the key the music switches save and GM reads for its own audio
 			// source.
 			_bgmset = PlayerPrefs.GetInt("gameBGM");
 		

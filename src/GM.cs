@@ -239,7 +239,7 @@ public class GM : MonoBehaviour
 		
 		// Read every frame so a settings change applies mid-run; values other than 0 or 1 leave
 		// mute as it was.
-		_bgmset = PlayerPrefs.GetInt("BGM");//지정한 값을 받아옴
+		_bgmset = PlayerPrefs.GetInt("gameBGM");//지정한 값을 받아옴
 		switch(_bgmset)
 		{
 		

@@ -178,7 +178,6 @@ public class PlayTests : GameTest
 		Assert.Equal(0f, GM.INSTENS()._speed);
 		Assert.Equal("die", Trigger("pink(Clone)"));
 		Assert.False(Get<ParticleSystem>("particle").isPlaying);
-		Assert.True(Get<AudioSource>("Gamesound").mute);
 		Assert.Equal("fs_play_chance_02_v01", Get<UISprite>("heart1").spriteName);
 		Assert.Equal(1, Host.Vibrations);
 		Assert.Equal(-3.5f, Player.GetComponent<Rigidbody2D>().velocity.y);
@@ -293,6 +292,17 @@ public class PlayTests : GameTest
 		PlayerPrefs.SetInt("setdis", 0);
 		Play("wait 0.1");
 		Assert.False(label.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void StageSelectMusicFollowsTheMusicSwitch()
+	{
+		StartRun();
+		AudioSource music = Get<AudioSource>("Gamesound");
+		Assert.True(music.isPlaying);
+		Assert.False(music.mute);
+		Play("click PauseButton pausepopup", "click BgmSwitch offButton");
+		Assert.True(music.mute);
 	}
 
 	[Fact]
