@@ -37,7 +37,7 @@ public class Animationmanager : MonoBehaviour
 		{
 			Debug.Log ("_charanimator == null");//애니메이션 정보 을 불러올수 없으희 null 뜸
 		}	
-		// _playboard is only set when ItemNumber is "0" in GM.Itemchack; otherwise this is null
+		// _playboard is only set when ItemNumber is "00" in GM.Itemchack; otherwise this is null
 		// and move/jump triggers will throw.
 		_itemanimator = GM.INSTENS()._playboard.GetComponent<Animator>();//item board의 애니메이션을 관리
 		if(_itemanimator == null)

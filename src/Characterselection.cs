@@ -13,9 +13,9 @@ public class Characterselection : MonoBehaviour {
 	public maineffsound _Maineffsound;
 
 	/// <summary>
-	/// Always saved as "0" along with the character.
+	/// Always saved as "00", the inventory's first item, along with the character.
 	/// </summary>
-	private string ItemNumber = "0";
+	private string ItemNumber = "00";
 
 	private static Characterselection S_instens;
 	public static Characterselection INSTENS( )

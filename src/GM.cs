@@ -139,9 +139,9 @@ public class GM : MonoBehaviour
 		ItemNumber = PlayerPrefs.GetString("ItemNumber");
 		
 		
-		// A board is spawned only when ItemNumber is exactly "0" in Normal state; any other value
+		// A board is spawned only when ItemNumber is exactly "00" in Normal state; any other value
 		// leaves _playboard unset.
-		if(_State == State.Normal && ItemNumber == "0")
+		if(_State == State.Normal && ItemNumber == "00")
 		{
 			switch (_charchack)
 			{

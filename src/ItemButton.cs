@@ -7,7 +7,7 @@ public class ItemButton : MonoBehaviour
 
 	/// <summary>
 	/// Item names are column digit plus row digit, as built by LabaInventoryScript. Only "00" saves
-	/// itself to "ItemNumber".
+	/// itself to "ItemNumber", the value GM spawns the character's board for.
 	/// </summary>
 	void Itembutton ()
 	{

@@ -25,7 +25,7 @@ public class MenuTests : GameTest
 		Assert.Equal("button", button.clip.name);
 		Assert.True(Shown("SelectWindow"));
 		Assert.Equal(1, PlayerPrefs.GetInt("char"));
-		Assert.Equal("0", PlayerPrefs.GetString("ItemNumber"));
+		Assert.Equal("00", PlayerPrefs.GetString("ItemNumber"));
 		Play("click SelectWindow CancelButton", "click Characterselection yellow");
 		Assert.Equal(3, PlayerPrefs.GetInt("char"));
 		Play("click SelectWindow CancelButton");

@@ -12,7 +12,7 @@ public class PlayTests : GameTest
 	// The stage select of a first run with the pink character and its board.
 	static void Select(params object[] prefs)
 	{
-		Begin("play", new object[] { "char", 1, "ItemNumber", "0", "gameBGM", 1 }.Concat(prefs).ToArray());
+		Begin("play", new object[] { "char", 1, "ItemNumber", "00", "gameBGM", 1 }.Concat(prefs).ToArray());
 	}
 
 	// A run on page 1, slid in until the ground moves.
@@ -83,14 +83,28 @@ public class PlayTests : GameTest
 		Assert.Equal(new[] { "00", "01", "10", "11", "20", "21", "30", "31", "40", "41", "50", "51", "60", "61", "70", "71" }, grid.Cast<Transform>().Select(t => t.name));
 		Assert.Null(GameObject.Find("00").transform.FindChild("ItemlockSprite").gameObject.activeSelf ? "locked" : null);
 		Assert.True(grid.FindChild("71").FindChild("ItemlockSprite").gameObject.activeSelf);
+		PlayerPrefs.SetString("ItemNumber", "");
 		Play("click 71 Itembutton");
-		Assert.Equal("0", PlayerPrefs.GetString("ItemNumber"));
+		Assert.Equal("", PlayerPrefs.GetString("ItemNumber"));
 		Play("click 00 Itembutton");
 		Assert.Equal("00", PlayerPrefs.GetString("ItemNumber"));
 		Play("wait 2");
 		Assert.False(Shown("Inventory"));
 		Play("click Selectionstage InventoryButton", "click Inventory CloseButton");
 		Assert.False(Shown("Inventory"));
+	}
+
+	[Fact]
+	public void ChosenItemPutsTheBoardUnderThePlayerInTheNextRun()
+	{
+		Select("ItemNumber", "", "selectchack", 1);
+		Assert.Single(Player.Cast<Transform>());
+		int errors = Host.Errors.Count;
+		Play("click Selectionstage InventoryButton", "click 00 Itembutton", "click Selectionstage CloseButton", "wait 0.1", "click StartButton GoCharacterselection");
+		Assert.Same(Player, GameObject.Find("pinkboard(Clone)").transform.parent);
+		Play("click Selectionstage startButton", "wait 1.8", "hit Ground");
+		Assert.Equal("move", Trigger("pinkboard(Clone)"));
+		Assert.Equal(errors, Host.Errors.Count);
 	}
 
 	[Fact]
