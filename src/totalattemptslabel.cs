@@ -8,8 +8,7 @@ public class totalattemptslabel:MonoBehaviour
 	void Start ()
 	{
 		_label = gameObject.GetComponent<UILabel> ();
-		// Fixed display value.
-		_label.text = "00";
+		_label.text = (PlayerPrefs.GetInt ("retystartNo") + PlayerPrefs.GetInt ("retystartHa") + PlayerPrefs.GetInt ("retystartCr")).ToString ("00");
 	}
 	
 	// Update is called once per frame

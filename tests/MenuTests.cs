@@ -145,6 +145,17 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
+	public void StatsShowTheSavedTotals()
+	{
+		Begin("Intro", "selectchack", 1, "retystartNo", 3, "retystartHa", 2, "retystartCr", 7, "totaljump", 45, "totalcombo", 6);
+		Play("click QuestButton QuestButton", "click Quest StatsScrollView");
+		Assert.Equal("12", Get<UILabel>("TotalAttempts").text);
+		Assert.Equal("45", Get<UILabel>("TotalJumps").text);
+		Assert.Equal("06", Get<UILabel>("TotalCombos").text);
+		Assert.Equal("00", Get<UILabel>("Accessories").text);
+	}
+
+	[Fact]
 	public void StoreAndLinksShowTheComingSoonPopup()
 	{
 		Begin("Intro", "selectchack", 1, "gameBGM", 0);
