@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 
 namespace UnityEngine
@@ -123,7 +122,7 @@ namespace UnityEngine
 			Load(level);
 		}
 
-		public static float FrameLength
+		static float FrameLength
 		{
 			get { return 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60); }
 		}
