@@ -81,7 +81,7 @@ public class PlayTests : GameTest
 		Play("click Selectionstage InventoryButton");
 		Transform grid = Find("Inventory").transform;
 		Assert.Equal(new[] { "00", "01", "10", "11", "20", "21", "30", "31", "40", "41", "50", "51", "60", "61", "70", "71" }, grid.Cast<Transform>().Select(t => t.name));
-		Assert.Null(GameObject.Find("00").transform.FindChild("ItemlockSprite").gameObject.activeSelf ? "locked" : null);
+		Assert.False(grid.FindChild("00").FindChild("ItemlockSprite").gameObject.activeSelf);
 		Assert.True(grid.FindChild("71").FindChild("ItemlockSprite").gameObject.activeSelf);
 		PlayerPrefs.SetString("ItemNumber", "");
 		Play("click 71 Itembutton");
