@@ -59,6 +59,11 @@ public abstract class GameTest
 		return GameObject.Find(name) ?? GameObject.Find(name + "(Clone)");
 	}
 
+	protected static bool Shown(string name)
+	{
+		return Find(name) != null;
+	}
+
 	protected static T Get<T>(string name) where T : Component
 	{
 		return Find(name).GetComponent<T>();

@@ -5,11 +5,6 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-	static bool Shown(string name)
-	{
-		return Find(name) != null;
-	}
-
 	[Fact]
 	public void FirstStartChoosesACharacterAndTheNextStartShowsTheMenu()
 	{

@@ -4,11 +4,6 @@ using Xunit;
 
 public class PlayTests : GameTest
 {
-	static bool Shown(string name)
-	{
-		return Find(name) != null;
-	}
-
 	// The stage select of a first run with the pink character and its board.
 	static void Select(params object[] prefs)
 	{

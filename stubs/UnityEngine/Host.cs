@@ -288,13 +288,7 @@ namespace UnityEngine
 		static void TellOne(GameObject self, GameObject other, bool trigger, string phase)
 		{
 			object arg = trigger ? (object)other.GetComponent<Collider2D>() : new Collision2D(other.transform);
-			foreach (Component c in self.components.ToArray())
-			{
-				if (c is MonoBehaviour s && Alive(s))
-				{
-					Call(s, (trigger ? "OnTrigger" : "OnCollision") + phase + "2D", arg);
-				}
-			}
+			self.SendMessage((trigger ? "OnTrigger" : "OnCollision") + phase + "2D", arg);
 		}
 
 		public static void Pause(bool paused)

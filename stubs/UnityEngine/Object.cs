@@ -151,11 +151,16 @@ namespace UnityEngine
 		// Calls the parameterless method of that name, of any access, on each of this object's scripts.
 		public void SendMessage(string methodName)
 		{
+			SendMessage(methodName, null);
+		}
+
+		internal void SendMessage(string methodName, object value)
+		{
 			foreach (Component c in components.ToArray())
 			{
 				if (c is MonoBehaviour script && Host.Alive(script))
 				{
-					Host.Call(script, methodName);
+					Host.Call(script, methodName, value);
 				}
 			}
 		}
