@@ -128,8 +128,8 @@ public class Selectionstage : MonoBehaviour
 		{
 			Debug.Log( "_Playthemap == null" );
 		}
-		// Difficulty defaults to normal each time the children are gathered, even if
-		// Variables.Difficultybump still holds an earlier choice.
+		// Difficulty defaults to normal each time the children are gathered; stage.Start then sets
+		// Variables.Difficultybump to match, or this to the retried one.
 		_Difficulty = Difficulty.normalset;
 	}
 

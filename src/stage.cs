@@ -48,9 +48,11 @@ public class stage : MonoBehaviour {
 	
 	void Start ()
 	{
-		// When Selectmenu is false nothing is spawned and the selection panel stays visible.
+		// When Selectmenu is false nothing is spawned, the selection panel stays visible and a new
+		// visit starts at normal; a retry keeps the retried difficulty on the panel too.
 		if(Variables.Selectmenu == true)
 		{
+			_Selectionstage.GetComponent<Selectionstage>()._Difficulty = Variables.Difficultybump;
 			// Hides the stage selection panel so only the spawned stage remains.
 			_Selectionstage.gameObject.SetActive(false);
 			// Pages 1, 2 and 3 all use the same three stage1 prefabs; any other page value spawns
@@ -164,6 +166,10 @@ public class stage : MonoBehaviour {
 				}
 				break;
 			}
+		}
+		else
+		{
+			Variables.Difficultybump = Difficulty.normalset;
 		}
 	}
 

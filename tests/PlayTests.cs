@@ -375,6 +375,10 @@ public class PlayTests : GameTest
 		Assert.True(Shown("Crazy_1Stage_1(Clone)"));
 		Play("wait 1.8");
 		Assert.Equal(5.2f, GM.INSTENS()._speed);
+		Play("hit Damage1", "hit Damage2", "wait 1");
+		Assert.Equal("fs_result_crazy-mode_v01", Get<UISprite>("modeSprite").spriteName);
+		Play("click Resultpopup Restart", "click retry yesButton", "wait 1.8");
+		Assert.Equal(6, PlayerPrefs.GetInt("retystartCr"));
 		Play("hit Damage1", "hit Damage2", "wait 1", "click Resultpopup GomenuButton");
 		Assert.True(Shown("Gomain"));
 		Play("click Gomain yesButton");
@@ -382,6 +386,17 @@ public class PlayTests : GameTest
 		Assert.Equal(1, Variables.crrestartcnt);
 		Assert.False(Variables.Selectmenu);
 		Assert.Empty(Host.Errors);
+	}
+
+	[Fact]
+	public void ALaterVisitStartedWithoutChoosingRunsAndSavesAsNormal()
+	{
+		StartRun("crazyButton", "selectchack", 1);
+		Play("hit Damage1", "hit Damage2", "wait 1", "click Resultpopup GomenuButton", "click Gomain yesButton", "wait 0.1");
+		Play("click StartButton GoCharacterselection", "click Selectionstage startButton", "wait 1.8");
+		Assert.True(Shown("Normal_1Stage_1(Clone)"));
+		Play("hit Damage1", "hit Damage2", "wait 1");
+		Assert.Equal(GM.INSTENS()._timeCnt / 60f, PlayerPrefs.GetFloat("nofruition"), 4);
 	}
 
 	[Fact]
