@@ -235,20 +235,20 @@ public class GM : MonoBehaviour
 				_timeCnt+=Time.deltaTime;
 				Distance();
 			}
-		}
-		
-		// Read every frame so a settings change applies mid-run; values other than 0 or 1 leave
-		// mute as it was.
-		_bgmset = PlayerPrefs.GetInt("gameBGM");//지정한 값을 받아옴
-		switch(_bgmset)
-		{
-		
-			case 0:
-				_Gamesound.mute = true;//음소거
-				break;
-			case 1:
-				_Gamesound.mute = false;//음 재생
-				break;
+			
+			// Read every frame while alive so a settings change applies mid-run and the death mute
+			// stays; values other than 0 or 1 leave mute as it was.
+			_bgmset = PlayerPrefs.GetInt("gameBGM");//지정한 값을 받아옴
+			switch(_bgmset)
+			{
+			
+				case 0:
+					_Gamesound.mute = true;//음소거
+					break;
+				case 1:
+					_Gamesound.mute = false;//음 재생
+					break;
+			}
 		}
 	}
 }

@@ -30,7 +30,8 @@ public class PauseButton : MonoBehaviour {
 			// A timeScale of 0 stops Update-driven motion that scales by deltaTime; the popup's
 			// resume restores it to 1.
 			Time.timeScale = 0.0f;
-			// Mutes the camera's music source; nothing shown here unmutes it on resume.
+			// Mutes the camera's music source; the popup's unpause unmutes it where the music
+			// setting is on.
 			_audio.mute = true;
 			GameObject _popup = Instantiate(_pausepopup, transform.position, Quaternion.identity) as GameObject;
 			_popup.transform.parent = _PlayUI.transform;

@@ -46,9 +46,13 @@ public class pausepopup : MonoBehaviour
 
 	void unpauseButton ()
 	{
-		// Restores normal time, which the pause button had set to 0. Destroying the popup drops
-		// this instance.
+		// Restores normal time, which the pause button had set to 0, and the run music it muted
+		// where the music setting is on. Destroying the popup drops this instance.
 		Time.timeScale = 1;
+		if(PlayerPrefs.GetInt("gameBGM") == 1)
+		{
+			_audio.mute = false;
+		}
 		Destroy(this.gameObject);
 	}
 	void gomainButton ()

@@ -184,6 +184,7 @@ public class PlayTests : GameTest
 		Assert.Equal("fs_play_chance_01_v01", Get<UISprite>("heart1").spriteName);
 		Play("hit Damage2");
 		Assert.True(GM.INSTENS().CheckDie);
+		Assert.True(Get<AudioSource>("Gamesound").mute);
 		Assert.Equal(0f, GM.INSTENS()._speed);
 		Assert.Equal("die", Trigger("pink(Clone)"));
 		Assert.False(Get<ParticleSystem>("particle").isPlaying);
@@ -325,7 +326,9 @@ public class PlayTests : GameTest
 		float x = GameObject.Find("Ground").transform.localPosition.x;
 		Play("wait 0.5");
 		Assert.Equal(x, GameObject.Find("Ground").transform.localPosition.x);
-		Play("click BgmSwitch onButton");
+		Play("click Pausepopup unpauseButton");
+		Assert.False(Get<AudioSource>("Main Camera").mute);
+		Play("click PauseButton pausepopup", "click BgmSwitch onButton");
 		Assert.False(Get<AudioSource>("Main Camera").mute);
 		Play("click BgmSwitch offButton", "click SoundeffSwitch offButton", "click VibrationSwitch onButton", "click DistanceSwitch onButton");
 		Assert.Equal(0, PlayerPrefs.GetInt("gameBGM"));
@@ -340,6 +343,7 @@ public class PlayTests : GameTest
 		Play("click Pausepopup unpauseButton");
 		Assert.Equal(1f, Time.timeScale);
 		Assert.False(Shown("Pausepopup"));
+		Assert.True(Get<AudioSource>("Main Camera").mute);
 		Play("suspend");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.True(Shown("Pausepopup"));
