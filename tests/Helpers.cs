@@ -33,15 +33,15 @@ public abstract class GameTest
 				PlayerPrefs.SetInt((string)prefs[i], (int)prefs[i + 1]);
 			}
 		}
-		Host.Load(new[] { "Logo", "Intro", "play" }.ToList().IndexOf(level));
-		if (level == "play")
+		// Static state lives through level loads, as in Unity: what an earlier test left is put back.
+		// Variables is there only once a stage select has woken, which its initializer reads.
+		if (Selectionstage.INSTENS() != null)
 		{
-			// Static state lives through level loads, as in Unity: what an earlier test left is put back.
 			Variables.Selectmenu = false;
-			JumpButton._OnPress = false;
-			JumpButton._Action = false;
 		}
-		Host.Run(0.1f);
+		JumpButton._OnPress = false;
+		JumpButton._Action = false;
+		Host.Load(new[] { "Logo", "Intro", "play" }.ToList().IndexOf(level));
 	}
 
 	protected static string Play(params string[] commands)

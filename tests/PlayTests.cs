@@ -95,7 +95,7 @@ public class PlayTests : GameTest
 		Select("ItemNumber", "", "selectchack", 1);
 		Assert.Single(Player.Cast<Transform>());
 		int errors = Host.Errors.Count;
-		Play("click Selectionstage InventoryButton", "click 00 Itembutton", "click Selectionstage CloseButton", "wait 0.1", "click StartButton GoCharacterselection");
+		Play("click Selectionstage InventoryButton", "click 00 Itembutton", "click Selectionstage CloseButton", "click StartButton GoCharacterselection");
 		Assert.Same(Player, GameObject.Find("pinkboard(Clone)").transform.parent);
 		Play("click Selectionstage startButton", "wait 1.8", "hit Ground");
 		Assert.Equal("move", Trigger("pinkboard(Clone)"));
@@ -364,14 +364,14 @@ public class PlayTests : GameTest
 	[Fact]
 	public void RetryCountsTheAttemptAndStartsTheSameStageAtOnce()
 	{
-		StartRun("crazyButton", "retystartCr", 4);
+		StartRun("crazyButton", "retystartCr", 4, "selectchack", 1);
 		Variables.crrestartcnt = 1;
 		Play("key Space", "hit Damage1", "hit Damage2", "wait 1", "click Resultpopup Restart");
 		Assert.True(Shown("retry"));
 		Play("click retry noButton");
 		Assert.False(Shown("retry"));
 		int jumps = Variables.totaljump;
-		Play("click Resultpopup Restart", "click retry yesButton", "wait 0.1");
+		Play("click Resultpopup Restart", "click retry yesButton");
 		Assert.Equal(5, PlayerPrefs.GetInt("retystartCr"));
 		Assert.Equal(2, Variables.crrestartcnt);
 		Assert.Equal(jumps, PlayerPrefs.GetInt("totaljump"));
@@ -389,6 +389,8 @@ public class PlayTests : GameTest
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.Equal(1, Variables.crrestartcnt);
 		Assert.False(Variables.Selectmenu);
+		Play("click QuestButton QuestButton");
+		Assert.NotNull(Find("Quest"));
 		Assert.Empty(Host.Errors);
 	}
 
@@ -396,8 +398,8 @@ public class PlayTests : GameTest
 	public void ALaterVisitStartedWithoutChoosingRunsAndSavesAsNormal()
 	{
 		StartRun("crazyButton", "selectchack", 1);
-		Play("hit Damage1", "hit Damage2", "wait 1", "click Resultpopup GomenuButton", "click Gomain yesButton", "wait 0.1");
-		Play("click StartButton GoCharacterselection", "click Selectionstage startButton", "wait 1.8");
+		Play("hit Damage1", "hit Damage2", "wait 1", "click Resultpopup GomenuButton", "click Gomain yesButton", "click StartButton GoCharacterselection");
+		Play("click Selectionstage startButton", "wait 1.8");
 		Assert.True(Shown("Normal_1Stage_1(Clone)"));
 		Play("hit Damage1", "hit Damage2", "wait 1");
 		Assert.Equal(GM.INSTENS()._timeCnt / 60f, PlayerPrefs.GetFloat("nofruition"), 4);

@@ -67,7 +67,6 @@ namespace UnityEngine
 			Vibrations = 0;
 			PrefsFile = null;
 			Errors.Clear();
-			Gui.Clear();
 		}
 
 		public static void AddLevel(string name, Action build)
@@ -85,7 +84,8 @@ namespace UnityEngine
 			requested = level;
 		}
 
-		// Destroys the level that is loaded, builds the one asked for whole, then wakes its scripts.
+		// Destroys the level that is loaded, builds the one asked for whole, then wakes and starts its
+		// scripts, as Unity does before the level's first frame is drawn.
 		public static void Load(int level)
 		{
 			foreach (GameObject go in roots.ToArray())
@@ -98,6 +98,7 @@ namespace UnityEngine
 			levels[level].Value();
 			building = false;
 			Wake();
+			StartAll();
 		}
 
 		static void Clear()
@@ -111,6 +112,7 @@ namespace UnityEngine
 			down.Clear();
 			requested = -1;
 			fixedTime = 0f;
+			Gui.Clear();
 		}
 
 		public static void Start(int level)
