@@ -423,6 +423,21 @@ public class PlayTests : GameTest
 	}
 
 	[Fact]
+	public void PlayButtonHidesItselfAndResumesAndEscapeQuitsWhileItIsShown()
+	{
+		Select();
+		Time.timeScale = 0f;
+		Play("click PlayButton playbutten");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Shown("PlayButton"));
+		Play("key Escape");
+		Assert.False(Host.Quit);
+		Begin("play");
+		Play("key Escape");
+		Assert.True(Host.Quit);
+	}
+
+	[Fact]
 	public void FrameRateIsHeldAtThirty()
 	{
 		Select();
