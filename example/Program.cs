@@ -63,6 +63,8 @@ public static class Program
 				Host.Press(Enum.Parse<KeyCode>(arg));
 				break;
 			case "click":
+			case "press":
+			case "release":
 			case "hit":
 			case "leave":
 			case "enter":
@@ -76,13 +78,18 @@ public static class Program
 				{
 					input = () => target.SendMessage(method);
 				}
+				else if (verb == "press" || verb == "release")
+				{
+					// As NGUI tells a widget of a touch going down or up.
+					input = () => target.SendMessage("OnPress", verb == "press");
+				}
 				else
 				{
 					Host.Touch(GameObject.Find("Player"), target, verb == "enter" || verb == "exit", verb == "hit" || verb == "enter");
 				}
 				break;
 			default:
-				return "commands: click OBJECT METHOD, key KEY, hit/leave/enter/exit OBJECT, suspend, wait SECONDS, show [OBJECT], prefs, quit\n";
+				return "commands: click OBJECT METHOD, press/release OBJECT, key KEY, hit/leave/enter/exit OBJECT, suspend, wait SECONDS, show [OBJECT], prefs, quit\n";
 		}
 		Host.Frame(input);
 		return "";

@@ -11,6 +11,7 @@ public class Cameraplay : MonoBehaviour {
 	public float smoothTime;//부드러운 움직임을 출력하기위한 값
 	public float smoothTime1;//부드러운 움직임을 출력하기위한 값
 	private float yVelocity =0.0f;
+	private float yVelocity1 =0.0f;
 	void Start ()
 	{
 	}
@@ -18,11 +19,10 @@ public class Cameraplay : MonoBehaviour {
 	void Update ()
 	{
 				
-		// Both SmoothDamp calls share yVelocity, so only the branch that applies its result should
-		// be trusted to keep it meaningful.
+		// Each SmoothDamp call keeps its own velocity, so the one not applied leaves the other's alone.
 		float height = Mathf.SmoothDamp(transform.position.y, targrt.transform.position.y, ref yVelocity, smoothTime);//Y축의 값이 증가중일때함수 실행
 		
-		float height1 = Mathf.SmoothDamp(transform.position.y, 0, ref yVelocity, smoothTime1);//Y축의 값이 감소중일때 0으로 갈수있게 함수 실행
+		float height1 = Mathf.SmoothDamp(transform.position.y, 0, ref yVelocity1, smoothTime1);//Y축의 값이 감소중일때 0으로 갈수있게 함수 실행
 		
 		if(targrt.transform.position.y >= 1.2)
 		{

@@ -62,9 +62,8 @@ public class CharacterMove : MonoBehaviour
 			_bgmset = PlayerPrefs.GetInt("gameBGM");
 		
 		
-		// && binds tighter than ||, so the key press alone triggers a flap, while the button also
-		// needs _jumpdelay true and the player alive.
-		if (Input.GetKeyDown(_Key)|| JumpButton._OnPress && GM.INSTENS()._jumpdelay && GM.INSTENS().CheckDie != true)
+		// The key and the button alike need _jumpdelay true and the player alive.
+		if ((Input.GetKeyDown(_Key)|| JumpButton._OnPress) && GM.INSTENS()._jumpdelay && GM.INSTENS().CheckDie != true)
 		{
 
 			didFlap = true;//flap 값 = true;

@@ -8,12 +8,12 @@ public class Characterconflict : MonoBehaviour {
 
 	/// <summary>
 	/// p, c and h count landings on "a", "b" and "c" blocks; a combo succeeds only while the other
-	/// two counts stay 0.
+	/// two counts stay 0, and a failed one clears all three.
 	/// </summary>
 	public int p,c,h,_combo;
 	/// <summary>
-	/// _tt counts Update frames spent on an item block; on leaving it, _tt / 10 must be in (0, 3],
-	/// e.g. 25 frames gives 2.5.
+	/// _tt counts frames at the held frame rate spent on an item block; on leaving it, _tt / 10
+	/// must be in (0, 3], e.g. 25 frames gives 2.5.
 	/// </summary>
 	float _tt;
 	bool _tc ;
@@ -197,7 +197,7 @@ public class Characterconflict : MonoBehaviour {
 			}else if(JumpButton._Action == false || _ode >=0 || _ode <4 || c >=1 || h >=1)
 			{
 				_combo = 0;
-				p =0;
+				p =0; c =0; h =0;
 				_tt = 0;
 				Itemshow.INSTENS().test();
 			}
@@ -237,7 +237,7 @@ public class Characterconflict : MonoBehaviour {
 			}else if(JumpButton._Action == false || _ode >=0 || _ode <4 || p >=1 || h >=1)
 			{
 				_combo = 0;
-				c=0;
+				p=0; c=0; h=0;
 				_tt = 0;
 				Itemshow.INSTENS().test();
 			}
@@ -277,7 +277,7 @@ public class Characterconflict : MonoBehaviour {
 
 				
 				_combo = 0;
-				h =0;
+				p =0; c =0; h =0;
 				_tt=0;
 				Itemshow.INSTENS().test();
 			}			
@@ -332,9 +332,9 @@ public class Characterconflict : MonoBehaviour {
 		{
 			if(_tc)
 			{
-				// Counts frames, not seconds, so the (0, 3] window for combo timing depends on
-				// frame rate.
-				_tt ++;
+				// Counts frames at the rate the game holds (30 a second), by the time that passed,
+				// so the (0, 3] window for combo timing does not depend on the device's frame rate.
+				_tt += Time.deltaTime * Application.targetFrameRate;
 			}
 		}
 		if(GM.INSTENS().CheckDie)//지정한 값을 받아옴

@@ -13,11 +13,11 @@ public class JumpButton : MonoBehaviour {
     {
     }
 	// Use this for initialization
-    void OnPress()
+    void OnPress(bool isPressed)
     {
-		// Both flags follow press and release together.
-		_OnPress = true;
-		_Action = true;
+		// NGUI sends OnPress(true) on the touch and OnPress(false) on its release; both flags follow it.
+		_OnPress = isPressed;
+		_Action = isPressed;
     }
     void OnRelease()
     {

@@ -46,8 +46,8 @@ public class Optionspopup : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The first press sets _winchack and shows the manual. Later presses only show the options
-	/// window and never clear _winchack, so every press after that one shows the options window.
+	/// Each press switches between the options window and the manual; _winchack is true while the
+	/// manual is shown.
 	/// </summary>
 	public void GamesmenuButton ()
 	{
@@ -59,6 +59,7 @@ public class Optionspopup : MonoBehaviour
 
 
 		} else {
+			_winchack = false;
 			_GameManual.gameObject.SetActive (false);
 			_Optionswindow.gameObject.SetActive (true);
 

@@ -17,9 +17,9 @@ public class graund : MonoBehaviour
     {
         if( GM.INSTENS( ).CheckDie == false && Variables._gamestart == 1 )
 		{
-			// Offset grows with total time since launch multiplied by the speed, so a speed of 0.5
-			// at 10 seconds shifts the texture by 5 units.
-			renderer.material.mainTextureOffset = new Vector2(Time.time * GM.INSTENS()._bgspeed,0);
+			// Offset grows by the speed each second of the run, so a speed of 0.5 for 10 seconds
+			// shifts the texture by 5 units.
+			renderer.material.mainTextureOffset += new Vector2(Time.deltaTime * GM.INSTENS()._bgspeed,0);
 		}
 		else
 		{

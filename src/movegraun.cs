@@ -24,8 +24,8 @@ public class movegraun : MonoBehaviour
 	{
 		if(GM.INSTENS().CheckDie == false && Variables._gamestart == 1)
 		{
-			// Offset grows with total time, so the position depends on elapsed time since launch.
-			renderer.material.mainTextureOffset = new Vector2(Time.time*GM.INSTENS()._BGgraundspeed, 0.0f);
+			// Offset grows by the speed each second of the run, from where it stands.
+			renderer.material.mainTextureOffset += new Vector2(Time.deltaTime*GM.INSTENS()._BGgraundspeed, 0.0f);
 		}
 		else
 		{

@@ -158,9 +158,11 @@ public class PlayTests : GameTest
 		Assert.Equal("jump_b", Trigger("pinkboard(Clone)"));
 		Assert.Equal(1, GM.INSTENS().jumpcnt);
 		Assert.Equal(jumps + 1, Variables.totaljump);
-		Play("click JumpButton OnPress", "wait 0.05");
+		Play("press JumpButton", "wait 0.05");
 		Assert.Equal(1, GM.INSTENS().jumpcnt);
-		Play("click JumpButton OnRelease", "leave Ground", "hit Ground", "click JumpButton OnPress", "wait 0.05");
+		Play("release JumpButton", "leave Ground", "hit Ground", "wait 0.05");
+		Assert.Equal(1, GM.INSTENS().jumpcnt);
+		Play("press JumpButton", "wait 0.05");
 		Assert.Equal(2, GM.INSTENS().jumpcnt);
 		Assert.Equal(1.7f, Get<Animator>("pink(Clone)").speed);
 		Play("hit Spring");
@@ -224,7 +226,7 @@ public class PlayTests : GameTest
 
 	static void Fruit(string block, float hold = 0.1f)
 	{
-		Play("hit " + block, "click JumpButton OnPress", "wait " + hold, "leave " + block);
+		Play("hit " + block, "press JumpButton", "wait " + hold, "leave " + block, "release JumpButton");
 	}
 
 	[Fact]
@@ -262,6 +264,8 @@ public class PlayTests : GameTest
 		Fruit("BlockC", 1.1f);
 		Assert.NotEqual("Success", Trigger("BlockC"));
 		Assert.False(Shown("Item1Sprite"));
+		Fruit("BlockB");
+		Assert.Equal("Success", Trigger("BlockB"));
 	}
 
 	[Fact]
@@ -366,7 +370,7 @@ public class PlayTests : GameTest
 	{
 		StartRun("crazyButton", "retystartCr", 4, "selectchack", 1);
 		Variables.crrestartcnt = 1;
-		Play("key Space", "hit Damage1", "hit Damage2", "wait 1", "click Resultpopup Restart");
+		Play("hit Ground", "key Space", "hit Damage1", "hit Damage2", "wait 1", "click Resultpopup Restart");
 		Assert.True(Shown("retry"));
 		Play("click retry noButton");
 		Assert.False(Shown("retry"));

@@ -148,13 +148,13 @@ namespace UnityEngine
 			return c;
 		}
 
-		// Calls the parameterless method of that name, of any access, on each of this object's scripts.
+		// Calls the method of that name, of any access, on each of this object's scripts.
 		public void SendMessage(string methodName)
 		{
 			SendMessage(methodName, null);
 		}
 
-		internal void SendMessage(string methodName, object value)
+		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component c in components.ToArray())
 			{
