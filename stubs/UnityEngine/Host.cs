@@ -331,8 +331,9 @@ namespace UnityEngine
 			if (parameters.Length > 0 && arg == null && parameters[0].ParameterType.IsValueType)
 			{
 				// As in Unity, a message without the value the method takes is an error, not a call.
-				Errors.Add(type.Name + "." + name + " takes a value");
-				Log(Errors[Errors.Count - 1]);
+				string missing = type.Name + "." + name + " takes a value";
+				Errors.Add(missing);
+				Log(missing);
 				return null;
 			}
 			object[] args = parameters.Length == 0 ? null : new[] { Convert.ChangeType(arg, parameters[0].ParameterType) };
