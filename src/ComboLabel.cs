@@ -4,11 +4,6 @@ public class ComboLabel : MonoBehaviour
 {
     private UILabel _sprite;
 
-    public ComboLabel()
-    {
-
-    }
-
     void Start()
     {
 

@@ -3,7 +3,4 @@
 /// </summary>
 class GameEntry
 {
-    public GameEntry()
-    {
-    }
 }

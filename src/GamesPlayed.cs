@@ -4,11 +4,6 @@ public class GamesPlayed : MonoBehaviour {
 
 	private UILabel _label;
 
-    public GamesPlayed()
-    {
-        
-    }
-
 	// Use this for initialization
 	void Start () 
     {

@@ -9,9 +9,6 @@ public class JumpButton : MonoBehaviour {
 	public static bool _Action;
 	public static bool _OnTouch = false;
 
-    public JumpButton ()
-    {
-    }
 	// Use this for initialization
     void OnPress(bool isPressed)
     {

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class JumpCount : MonoBehaviour {
 
-    public JumpCount()
-    {
-    }
-
 	// Use this for initialization
 	void Start () {
 		UILabel _sprite = gameObject.GetComponent<UILabel>();

@@ -6,10 +6,6 @@ using UnityEngine;
 public class Optionvalue : MonoBehaviour 
 {
 
-	public Optionvalue ()
-	{
-		
-	}
 	void Start () 
 	{
 

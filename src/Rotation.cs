@@ -8,10 +8,6 @@ public class Rotation : MonoBehaviour
 
 	public Vector3 _speed = new Vector3(0,0,0);
 
-	public Rotation ()
-	{
-
-	}
 	void Start () 
 	{
 

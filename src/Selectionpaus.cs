@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class Selectionpaus : MonoBehaviour {
 
-	public Selectionpaus ()
-	{
-	
-	}
-
 	/// <summary>
 	/// Closes the restart confirmation without acting.
 	/// </summary>

@@ -6,11 +6,6 @@ using UnityEngine;
 public class effsound : MonoBehaviour 
 {
 	public AudioClip[] _Audio;
-	public effsound ()
-	{
-
-	}
-
 	public void SoundPlay (int SoundNumber)
 	{
 		audio.clip = _Audio[SoundNumber];

@@ -5,11 +5,6 @@ using UnityEngine;
 /// </summary>
 public class gomain : MonoBehaviour 
 {
-	public gomain ()
-	{
-
-	}
-
 	void noButton ()
 	{
 		Debug.Log("몰라2.....");

@@ -3,10 +3,6 @@ using UnityEngine;
 public class graund : MonoBehaviour
 {
 
-    public graund()
-    {
-    }
-
     // Use this for initialization
     void Start ()
     {	

@@ -2,10 +2,6 @@ using UnityEngine;
 
 public class mainSelection : MonoBehaviour {
 
-	public mainSelection ()
-	{
-		
-	}
 	/// <summary>
 	/// Closes the return-to-intro confirmation.
 	/// </summary>

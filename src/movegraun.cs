@@ -10,11 +10,6 @@ public class movegraun : MonoBehaviour
 	
 
 
-	public movegraun ()
-	{
-
-	}
-
 	void Start () 
 	{
 

@@ -6,11 +6,6 @@ using UnityEngine;
 public class movetest : MonoBehaviour 
 {
 
-	public movetest ()
-	{
-
-	}
-
 	void Awake ()
 	{
 		// Applies globally until changed.
