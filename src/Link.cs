@@ -26,8 +26,7 @@ public class Link : MonoBehaviour {
 	{
 		// Forces "gameBGM" to 1 each time this starts, so music is unmuted on entry whatever was
 		// saved.
-		int gameBGM= 1; //플레이할때는 무조건 온시킨다
-		PlayerPrefs.SetInt("gameBGM", gameBGM); 
+		PlayerPrefs.SetInt("gameBGM", 1); //플레이할때는 무조건 온시킨다
 		
 		_transform = GameObject.Find("Main").GetComponent<Transform>();
 		if(_transform == null)

@@ -106,7 +106,7 @@ public class Optionspopup : MonoBehaviour
 	{
 		// Escape is handled only while this popup is the current screen; it hides _Off and hands
 		// control back to the main screen.
-		if (Toexit.INSTENS ()._ScreenCheck == ScreenCheck.op && Input.GetKeyDown ((KeyCode.Escape))) {
+		if (Toexit.INSTENS ()._ScreenCheck == ScreenCheck.op && Input.GetKeyDown (KeyCode.Escape)) {
 			Scenemanager.INSTENS ()._Off.gameObject.SetActive (false);
 			Toexit.INSTENS ()._ScreenCheck = ScreenCheck.main;
 			Destroy (gameObject);

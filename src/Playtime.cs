@@ -11,8 +11,7 @@ public class Playtime : MonoBehaviour {
 		if(GM.INSTENS().CheckDie)
 		{
 			// "00.00" pads to two integer digits, e.g. 7.5 shows as "07.50".
-			string finallyTime = string.Empty + GM.INSTENS()._timeCnt.ToString("00.00");
-			_label.text = finallyTime;
+			_label.text = GM.INSTENS()._timeCnt.ToString("00.00");
 		}
 		
 	}

@@ -1,4 +1,3 @@
-using System;
 using UnityEngine;
 
 /// <summary>
@@ -16,7 +15,7 @@ public class combo : MonoBehaviour
     {
         // The int overload of Random.Range excludes the upper bound, so the result is 0, 1 or 2
         // and every case is covered.
-        int random = UnityEngine.Random.Range(0, 3);
+        int random = Random.Range(0, 3);
         switch (random)
         {
             case 0:
