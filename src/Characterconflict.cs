@@ -12,11 +12,11 @@ public class Characterconflict : MonoBehaviour {
 	/// </summary>
 	public int p,c,h,_combo;
 	/// <summary>
-	/// _tt counts frames at the held frame rate spent on an item block; on leaving it, _tt / 10
-	/// must be in (0, 3], e.g. 25 frames gives 2.5.
+	/// _blockTime counts frames at the held frame rate spent on an item block; on leaving it,
+	/// _blockTime / 10 must be in (0, 3], e.g. 25 frames gives 2.5.
 	/// </summary>
-	float _tt;
-	bool _tc ;
+	float _blockTime;
+	bool _onBlock ;
 
 		
 
@@ -100,7 +100,7 @@ public class Characterconflict : MonoBehaviour {
 		{
 			GM.INSTENS()._Condition=condition.Basic;
 			GM.INSTENS()._jumpdelay =true;
-			_tc = true;
+			_onBlock = true;
 			JumpButton._Action =false;
 			if(!GM.INSTENS().CheckDie)
 			{
@@ -111,7 +111,7 @@ public class Characterconflict : MonoBehaviour {
 		{
 			GM.INSTENS()._Condition=condition.Basic;
 			GM.INSTENS()._jumpdelay =true;
-			_tc = true;
+			_onBlock = true;
 			JumpButton._Action =false;
 			if(!GM.INSTENS().CheckDie)
 			{
@@ -122,7 +122,7 @@ public class Characterconflict : MonoBehaviour {
 		{
 			GM.INSTENS()._Condition=condition.Basic;
 			GM.INSTENS()._jumpdelay =true;
-			_tc = true;
+			_onBlock = true;
 			JumpButton._Action =false;
 			if(!GM.INSTENS().CheckDie)
 			{
@@ -160,16 +160,16 @@ public class Characterconflict : MonoBehaviour {
 		}	
 		if(coll.transform.tag == "a" )
 		{
-			_tc = false;
+			_onBlock = false;
 			// The combo count rises on every "a" exit; the block only plays Success and is
 			// destroyed after 0.3 s when the timing and match rules pass.
 			_combo++;
 			p ++;
-			float _ode = _tt /10;
-			_tt = 0;
-			if(JumpButton._Action == true && _ode >0 && _ode <= 3 && c == 0&& h == 0)
+			float _timing = _blockTime /10;
+			_blockTime = 0;
+			if(JumpButton._Action == true && _timing >0 && _timing <= 3 && c == 0&& h == 0)
 			{
-				Itemshow.INSTENS().test();
+				Itemshow.INSTENS().ShowCombo();
 				
 				_animator = coll.transform.GetComponent<Animator>();
 				if (_animator == null) 
@@ -188,30 +188,30 @@ public class Characterconflict : MonoBehaviour {
 					Life.INSTENS().SuccessCombo();
 					_combo =0;
 					p =0;
-					_tt =0;
-					Itemshow.INSTENS().test ();
+					_blockTime =0;
+					Itemshow.INSTENS().ShowCombo();
 					Variables.totalcombo ++;										
 					GM.INSTENS ().combocnt ++;				
 				}
 				
-			}else if(JumpButton._Action == false || _ode >=0 || _ode <4 || c >=1 || h >=1)
+			}else if(JumpButton._Action == false || _timing >=0 || _timing <4 || c >=1 || h >=1)
 			{
 				_combo = 0;
 				p =0; c =0; h =0;
-				_tt = 0;
-				Itemshow.INSTENS().test();
+				_blockTime = 0;
+				Itemshow.INSTENS().ShowCombo();
 			}
 		}
 		if(coll.transform.tag == "b" )
 		{
-			_tc = false;
+			_onBlock = false;
 			c ++;
 			_combo++;
-			float _ode = _tt /10;
-			_tt=0;
-			if(JumpButton._Action == true && _ode >0 && _ode <= 3 && p == 0 && h == 0)
+			float _timing = _blockTime /10;
+			_blockTime=0;
+			if(JumpButton._Action == true && _timing >0 && _timing <= 3 && p == 0 && h == 0)
 			{
-				Itemshow.INSTENS().test();
+				Itemshow.INSTENS().ShowCombo();
 
 				_animator = coll.transform.GetComponent<Animator>();
 				if (_animator == null) 
@@ -228,31 +228,31 @@ public class Characterconflict : MonoBehaviour {
 					Life.INSTENS().SuccessCombo();
 					_combo =0;
 					c =0;
-					_tt=0;
-					Itemshow.INSTENS().test ();	
+					_blockTime=0;
+					Itemshow.INSTENS().ShowCombo();	
 					Variables.totalcombo ++;										
 					GM.INSTENS ().combocnt ++;
 				}
 
-			}else if(JumpButton._Action == false || _ode >=0 || _ode <4 || p >=1 || h >=1)
+			}else if(JumpButton._Action == false || _timing >=0 || _timing <4 || p >=1 || h >=1)
 			{
 				_combo = 0;
 				p=0; c=0; h=0;
-				_tt = 0;
-				Itemshow.INSTENS().test();
+				_blockTime = 0;
+				Itemshow.INSTENS().ShowCombo();
 			}
 			
 		}
 		if(coll.transform.tag == "c" )
 		{
-			_tc = false;
+			_onBlock = false;
 			h ++;
 			_combo++;
-			float _ode = _tt /10;
-			_tt=0;
-			if(JumpButton._Action == true && _ode >0 && _ode <= 3 && p == 0 && c ==0)
+			float _timing = _blockTime /10;
+			_blockTime=0;
+			if(JumpButton._Action == true && _timing >0 && _timing <= 3 && p == 0 && c ==0)
 			{
-				Itemshow.INSTENS().test();
+				Itemshow.INSTENS().ShowCombo();
 								
 				_animator = coll.transform.GetComponent<Animator>();
 				if (_animator == null) {
@@ -267,19 +267,19 @@ public class Characterconflict : MonoBehaviour {
 					Life.INSTENS().SuccessCombo();
 					_combo =0;
 					h =0;
-					_tt=0;
-					Itemshow.INSTENS().test ();
+					_blockTime=0;
+					Itemshow.INSTENS().ShowCombo();
 					Variables.totalcombo ++;										
 					GM.INSTENS ().combocnt ++;
 				}
-			}else if(JumpButton._Action == false || _ode >=0 || _ode <4 || p >=1 || c >=1)
+			}else if(JumpButton._Action == false || _timing >=0 || _timing <4 || p >=1 || c >=1)
 			{
 
 				
 				_combo = 0;
 				p =0; c =0; h =0;
-				_tt=0;
-				Itemshow.INSTENS().test();
+				_blockTime=0;
+				Itemshow.INSTENS().ShowCombo();
 			}			
 		}		
 	}
@@ -330,17 +330,17 @@ public class Characterconflict : MonoBehaviour {
 
 		if(!GM.INSTENS().CheckDie)//지정한 값을 받아옴
 		{
-			if(_tc)
+			if(_onBlock)
 			{
 				// Counts frames at the rate the game holds (30 a second), by the time that passed,
 				// so the (0, 3] window for combo timing does not depend on the device's frame rate.
-				_tt += Time.deltaTime * Application.targetFrameRate;
+				_blockTime += Time.deltaTime * Application.targetFrameRate;
 			}
 		}
 		if(GM.INSTENS().CheckDie)//지정한 값을 받아옴
 		{
-			_tc = false;
-			_tt = 0;
+			_onBlock = false;
+			_blockTime = 0;
 			// After death, vertical velocity is forced to -3.5 each frame, so the player sinks at
 			// a fixed rate.
 			rigidbody2D.velocity = new Vector3(0, -3.5f, 0);//y축 아래 방향으로 떨어짐

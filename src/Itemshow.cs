@@ -46,7 +46,7 @@ public class Itemshow : MonoBehaviour
 	/// Each combo value turns on only its own slot and leaves earlier slots on; combo 0 hides all
 	/// three. When several of p, c and h match the step, the last matching check sets the sprite.
 	/// </summary>
-	public void test ()
+	public void ShowCombo ()
 	{
 		switch (Characterconflict.INSTENS()._combo) {
 		case 0:
