@@ -111,10 +111,10 @@ public class Life : MonoBehaviour {
 	/// </summary>
 	void gameoverpopup() //0.8초후에 팝업을 띄우는 함수
 	{
-		GameObject Obj1 = Instantiate(_GameOverpopup, transform.position, Quaternion.identity) as GameObject;
-		Obj1.transform.parent = _PlayUI.transform;
-		Obj1.transform.localPosition = new Vector3(0, 0, 0);
-		Obj1.transform.localScale= new Vector3(1,1,1);
+		GameObject popup = Instantiate(_GameOverpopup, transform.position, Quaternion.identity) as GameObject;
+		popup.transform.parent = _PlayUI.transform;
+		popup.transform.localPosition = new Vector3(0, 0, 0);
+		popup.transform.localScale= new Vector3(1,1,1);
 	}	
 	
 	void Awake () 

@@ -167,13 +167,13 @@ public class Selectionstage : MonoBehaviour
 	void InventoryButton( )
 	{
 		Debug.Log( "인벤" ); 
-		GameObject Popup1 = Instantiate( _Inventory, transform.position, Quaternion.identity ) as GameObject;
-		Popup1.transform.parent = gameObject.transform;
-		Popup1.transform.localPosition = new Vector3(0f,0f,0f);
-		Popup1.transform.localScale = new Vector3(1f,1f,1f);
+		GameObject Popup = Instantiate( _Inventory, transform.position, Quaternion.identity ) as GameObject;
+		Popup.transform.parent = gameObject.transform;
+		Popup.transform.localPosition = new Vector3(0f,0f,0f);
+		Popup.transform.localScale = new Vector3(1f,1f,1f);
 		// The inventory popup removes itself after two seconds; the level stats popup stays until
 		// something else destroys it.
-		Destroy( Popup1,2f);
+		Destroy( Popup,2f);
 	}
 	
 	void LeftButton( )

@@ -11,7 +11,7 @@ public class StageCheck : MonoBehaviour {
 	public GameObject _Hard_1Stage_4;
 	public GameObject _Hard_1Stage_5;
 	public GameObject _Hard_1Stage_6;
-	bool gg;
+	bool _ending;
 	private Transform _Stage;
 
 	/// <summary>
@@ -24,44 +24,44 @@ public class StageCheck : MonoBehaviour {
 		{
 		case "StageCheck_1":
 		{
-			GameObject NorObj = Instantiate (_Hard_1Stage_2,transform.position, Quaternion.identity) as GameObject;
+			GameObject section = Instantiate (_Hard_1Stage_2,transform.position, Quaternion.identity) as GameObject;
 			// _Stage is set in Start, so a trigger that fires before Start has run would hit a
 			// null parent.
-			NorObj.transform.parent = _Stage.transform;
-			NorObj.transform.localPosition = new Vector3(0f,0f,0f);
-			NorObj.transform.localScale = new Vector3(1f,1f,1f);
+			section.transform.parent = _Stage.transform;
+			section.transform.localPosition = new Vector3(0f,0f,0f);
+			section.transform.localScale = new Vector3(1f,1f,1f);
 			break;
 		}
 		case "StageCheck_2":
 		{
-			GameObject NorObj = Instantiate (_Hard_1Stage_3,transform.position, Quaternion.identity) as GameObject;
-			NorObj.transform.parent = _Stage.transform;
-			NorObj.transform.localPosition = new Vector3(0f,0f,0f);
-			NorObj.transform.localScale = new Vector3(1f,1f,1f);
+			GameObject section = Instantiate (_Hard_1Stage_3,transform.position, Quaternion.identity) as GameObject;
+			section.transform.parent = _Stage.transform;
+			section.transform.localPosition = new Vector3(0f,0f,0f);
+			section.transform.localScale = new Vector3(1f,1f,1f);
 			break;
 		}
 		case "StageCheck_3":
 		{
-			GameObject NorObj = Instantiate (_Hard_1Stage_4,transform.position, Quaternion.identity) as GameObject;
-			NorObj.transform.parent = _Stage.transform;
-			NorObj.transform.localPosition = new Vector3(0f,0f,0f);
-			NorObj.transform.localScale = new Vector3(1f,1f,1f);
+			GameObject section = Instantiate (_Hard_1Stage_4,transform.position, Quaternion.identity) as GameObject;
+			section.transform.parent = _Stage.transform;
+			section.transform.localPosition = new Vector3(0f,0f,0f);
+			section.transform.localScale = new Vector3(1f,1f,1f);
 			break;
 		}
 		case "StageCheck_4":
 		{
-			GameObject NorObj = Instantiate (_Hard_1Stage_5,transform.position, Quaternion.identity) as GameObject;
-			NorObj.transform.parent = _Stage.transform;
-			NorObj.transform.localPosition = new Vector3(0f,0f,0f);
-			NorObj.transform.localScale = new Vector3(1f,1f,1f);
+			GameObject section = Instantiate (_Hard_1Stage_5,transform.position, Quaternion.identity) as GameObject;
+			section.transform.parent = _Stage.transform;
+			section.transform.localPosition = new Vector3(0f,0f,0f);
+			section.transform.localScale = new Vector3(1f,1f,1f);
 			break;
 		}
 		case "StageCheck_5":
 		{
-			GameObject NorObj = Instantiate (_Hard_1Stage_6,transform.position, Quaternion.identity) as GameObject;
-			NorObj.transform.parent = _Stage.transform;
-			NorObj.transform.localPosition = new Vector3(0f,0f,0f);
-			NorObj.transform.localScale = new Vector3(1f,1f,1f);
+			GameObject section = Instantiate (_Hard_1Stage_6,transform.position, Quaternion.identity) as GameObject;
+			section.transform.parent = _Stage.transform;
+			section.transform.localPosition = new Vector3(0f,0f,0f);
+			section.transform.localScale = new Vector3(1f,1f,1f);
 			break;
 		}
 		}
@@ -71,11 +71,11 @@ public class StageCheck : MonoBehaviour {
 	{
 		if(other.transform.tag == "Endingssin")
 		{
-			// Both background and player speed go to zero; gg then lets Update carry the player
-			// forward on its own.
+			// Both background and player speed go to zero; _ending then lets Update carry the
+			// player forward on its own.
 			GM.INSTENS()._bgspeed = 0;
 			GM.INSTENS()._speed = 0;
-			gg = true;
+			_ending = true;
 		}
 	}
 
@@ -92,7 +92,7 @@ public class StageCheck : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		if(gg && GM.INSTENS()._end == false)
+		if(_ending && GM.INSTENS()._end == false)
 		{
 			// Moves 7 units per second to the right while adding downward velocity of 9 per second
 			// each second, until GM reports the end.

@@ -14,32 +14,32 @@ public class deletestage : MonoBehaviour
 		case "StageCheck_2":
 		{
 			// Finds the object by its clone name; if none is found, Destroy gets null.
-			GameObject _nor = GameObject.Find("Hard_1Stage_1(Clone)");
-			Destroy(_nor,2f);
+			GameObject _section = GameObject.Find("Hard_1Stage_1(Clone)");
+			Destroy(_section,2f);
 			break;
 		}
 		case "StageCheck_3":
 		{
-			GameObject _nor = GameObject.Find("Hard_1Stage_2(Clone)");
-			Destroy(_nor,2f);
+			GameObject _section = GameObject.Find("Hard_1Stage_2(Clone)");
+			Destroy(_section,2f);
 			break;
 		}
 		case "StageCheck_4":
 		{
-			GameObject _nor = GameObject.Find("Hard_1Stage_3(Clone)");
-			Destroy(_nor,2f);
+			GameObject _section = GameObject.Find("Hard_1Stage_3(Clone)");
+			Destroy(_section,2f);
 			break;
 		}
 		case "StageCheck_5":
 		{
-			GameObject _nor = GameObject.Find("Hard_1Stage_4(Clone)");
-			Destroy(_nor,2f);
+			GameObject _section = GameObject.Find("Hard_1Stage_4(Clone)");
+			Destroy(_section,2f);
 			break;
 		}
 		case "StageCheck_6":
 		{
-			GameObject _nor = GameObject.Find("Hard_1Stage_5(Clone)");
-			Destroy(_nor,2f);
+			GameObject _section = GameObject.Find("Hard_1Stage_5(Clone)");
+			Destroy(_section,2f);
 			break;
 		}
 		}
