@@ -15,14 +15,14 @@ public class LabaInventoryScript : MonoBehaviour
 		// going down, so item (7,1) sits at (255,-60).
 		for (int i =0; i<8; i++) {
 			for (int j =0; j<2; j++) {
-				GameObject gameObject = Instantiate (_item, transform.position, Quaternion.identity) as GameObject; 
-				gameObject.transform.parent = this.gameObject.transform;
-				gameObject.transform.localPosition = new Vector3 (-256 + i * 73, -j * 60);
-				gameObject.transform.localScale = new Vector3 (1, 1, 1);
+				GameObject item = Instantiate (_item, transform.position, Quaternion.identity) as GameObject; 
+				item.transform.parent = gameObject.transform;
+				item.transform.localPosition = new Vector3 (-256 + i * 73, -j * 60);
+				item.transform.localScale = new Vector3 (1, 1, 1);
 
 				// int plus string concatenates, so i=3 and j=1 give "31".
 				_itemname = i + j.ToString ();
-				gameObject.name = _itemname;
+				item.name = _itemname;
 			}
 			
 		}

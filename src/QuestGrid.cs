@@ -12,13 +12,11 @@ public class QuestGrid : MonoBehaviour
 		// Creates _qust entries named "0", "1" and so on, which QuestLabel then shows as text.
 		// Zero creates none.
 		for (int i =0; i<_qust; i++) {
-			// This local hides the component's gameObject property, so the parent is set through
-			// this.gameObject.
-			GameObject gameObject = Instantiate (_Qust, transform.position, Quaternion.identity) as GameObject; 
-			gameObject.transform.parent = this.gameObject.transform;
-			gameObject.transform.localPosition = new Vector3 (0, 0, 0);
-			gameObject.transform.localScale = new Vector3 (1, 1, 1);
-			gameObject.name = i.ToString ();
+			GameObject entry = Instantiate (_Qust, transform.position, Quaternion.identity) as GameObject; 
+			entry.transform.parent = gameObject.transform;
+			entry.transform.localPosition = new Vector3 (0, 0, 0);
+			entry.transform.localScale = new Vector3 (1, 1, 1);
+			entry.name = i.ToString ();
 
 			_grid.Reposition ();
 		}
